@@ -1,0 +1,7 @@
+namespace EhmUpdateReplacer
+{
+  public interface IDbFunctions
+  {
+    CustomerInfo GetCustomerLicenceInfo( string connectionString );
+  }
+}
