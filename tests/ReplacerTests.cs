@@ -3,7 +3,6 @@ using System.IO;
 using System.Reflection;
 using System.Reflection.Emit;
 using System.Text;
-using System.Windows.Forms;
 using EhmUpdateReplacer.ReplacerLogic;
 using EhmUpdateReplacer.UI.Wizard;
 using EhmUpdateReplacer.UI.WizardControl;
@@ -59,8 +58,8 @@ namespace EhmUpdateReplacer.Tests
     {
       string folder = MakeInstallation( "7.9.1.3706" );
       var replacer = new Replacer( folder, Path.Combine( folder, "missing.exe" ) );
-      var result = replacer.CheckPrerequisites( new UpdateReplacerWizard.StringBuilderLog( _log ) );
-      Assert.False( replacer.TryToDoUpdate( result, new UpdateReplacerWizard.StringBuilderLog( _log ) ) );
+      var log = new UpdateReplacerWizard.StringBuilderLog( _log );
+      Assert.False( replacer.TryToDoUpdate( replacer.CheckPrerequisites( log ), log ) );
       Assert.Contains( "missing.exe", _log.ToString() );
     }
 
