@@ -11,7 +11,7 @@ namespace EhmUpdateReplacer.UI.Wizard
     private readonly IReplacer _replacer;
     private readonly ILog _log;
     private CheckPrerequisitesResult _checkPrerequisitesResult;
-    private bool _replaceSuceeeded;
+    private bool _replaceSucceeded;
 
     public UpdateReplacerWizard( IReplacer replacer, ILog log )
     {
@@ -74,8 +74,8 @@ namespace EhmUpdateReplacer.UI.Wizard
         var log = new DoubleLog( _log, new StringBuilderLog( txtLog ) );
         // The result comes from the prerequisites page. BeforeSwitchPages only allows moving
         // forward from there after Success.
-        _replaceSuceeeded = _replacer.TryToDoUpdate( _checkPrerequisitesResult, log );
-        if ( _replaceSuceeeded )
+        _replaceSucceeded = _replacer.TryToDoUpdate( _checkPrerequisitesResult, log );
+        if ( _replaceSucceeded )
         {
           wizard1.NextEnabled = true;
           selectedPage.Title = "Upgrade completed.";
@@ -149,9 +149,9 @@ namespace EhmUpdateReplacer.UI.Wizard
         // Moving forward needs a successful replacement. Going back is blocked after success, so
         // returning and re-entering this page cannot run TryToDoUpdate again.
         if ( e.NewIndex > e.OldIndex )
-          e.Cancel = !_replaceSuceeeded;
+          e.Cancel = !_replaceSucceeded;
         else
-          e.Cancel = _replaceSuceeeded;
+          e.Cancel = _replaceSucceeded;
       }
     }
   }
