@@ -40,8 +40,7 @@ namespace EhmUpdateReplacer.UI.WizardControl
     /// </summary>
     public int Add( WizardPage value )
     {
-      int ret = List.Add( value );
-      return ret;
+      return List.Add( value );
     }
 
     /// <summary>
